@@ -1,0 +1,31 @@
+using System;
+using System.Xml;
+
+/// <summary>
+/// Wraps one XmlDocument; every LoadDoc call replaces it with a fresh one.
+/// </summary>
+public class GeneralXmlParser
+{
+    private XmlDocument xDoc;
+
+    private void initialize()
+    {
+        xDoc = new XmlDocument();
+        // With no resolver, external DTDs and entities are never fetched while parsing.
+        xDoc.XmlResolver = null;
+    }
+
+    public void LoadDoc(String path)
+    {
+        this.initialize();
+        // LoadXml parses its argument as XML text, not as a file path.
+        this.xDoc.LoadXml(path);
+    }
+
+    public void GetItems(String tag)
+    {
+       this.xDoc.GetElementsByTagName(tag);
+    }
+
+
+}

@@ -1,0 +1,10 @@
+namespace Nameless
+{
+    /// <summary>
+    /// Holds no members yet.
+    /// </summary>
+    class Levels
+    {
+        
+    }
+}
