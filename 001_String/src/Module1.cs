@@ -77,15 +77,13 @@ namespace String
             foreach (DirectoryInfo folder in arr)
             {
                 // At most 998 names are stored, indexes 0 to 997, and later folders are skipped.
-                // Count is set only here, so a folder with no subfolders leaves Count at its
-                // earlier value.
                 if (idx < 998)
                 {
                     FoldersName[idx] = folder.Name;
                     idx++;
-                    Count = idx;
                 }
             }
+            Count = idx;
         }
 
         public void CreateDirectory(string path)
@@ -96,7 +94,7 @@ namespace String
 
         public void CreateFile(string filePath)
         {
-            File.Create(filePath);
+            File.Create(filePath).Dispose();
         }
 
         public void InitializeContent()
