@@ -18,13 +18,12 @@ public class GeneralXmlParser
     public void LoadDoc(String path)
     {
         this.initialize();
-        // LoadXml parses its argument as XML text, not as a file path.
-        this.xDoc.LoadXml(path);
+        this.xDoc.Load(path);
     }
 
-    public void GetItems(String tag)
+    public XmlNodeList GetItems(String tag)
     {
-       this.xDoc.GetElementsByTagName(tag);
+       return this.xDoc.GetElementsByTagName(tag);
     }
 
 

@@ -23,14 +23,13 @@ namespace Nameless
             dialength = dialogue.Length;
             Vector2 vec = new Vector2(lx-10, ly-10);
             Rectangle chara = new Rectangle(lx, ly, 70, lh);
-            // One pass per 50 characters from index 1; a 120-character text gives passes at 1, 51
-            // and 101.
-            for (int i = 1; i < dialength; i = i + 50)
+            // One pass per 50 characters from index 0; a 120-character text gives passes at 0, 50
+            // and 100.
+            for (int i = 0; i < dialength; i = i + 50)
             {
                 String de = "";
-                // Every pass takes the same first 49 characters, so each chunk draws identical
-                // text at the same spot.
-                for (int e = 0; e < 49 && e < dialength; e++)
+                // Each pass takes the next 50 characters and draws them one line below the last.
+                for (int e = i; e < i + 50 && e < dialength; e++)
                 {
                     de = de + dialogue[e];
                 }
@@ -39,6 +38,7 @@ namespace Nameless
                 spriteBatch.DrawString(font, de, vec, Color.White);
                 spriteBatch.Draw(look, chara, Color.White);
                 spriteBatch.End();
+                vec.Y += font.LineSpacing;
             }
 
         }

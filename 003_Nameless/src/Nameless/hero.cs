@@ -16,7 +16,7 @@ namespace Nameless
         private KeyboardState kb;
 
         /// <summary>
-        /// count gates frame advances at 5, but nothing shown increments it.
+        /// count gates frame advances at 5; Frame_R_Out counts its calls.
         /// </summary>
         int count = 0, Smokex = 0;
 
@@ -47,6 +47,7 @@ namespace Nameless
 
         public void Frame_R_Out(ContentManager Content)
         {
+            count++;
             if (OnImgX >= 0 && count == 5)
             {
                 // Frames cycle 1, 2, 0 across a 180-pixel-wide sheet: the first pick uses x=60.
@@ -87,9 +88,9 @@ namespace Nameless
                         JumpS = false;
                     }
                 }
-                // Checked after descent, so when descent ends at Jump 0 this branch starts a new
-                // rise in the same call while Up is held.
-                if (Jump >= 0 && KeyD == false)
+                // The else of the descent, so a landing at Jump 0 starts no new rise in the same
+                // call.
+                else if (Jump >= 0 && KeyD == false)
                 {
                     JumpS = true;
                     herO = Content.Load<Texture2D>("Graphics/char/FlameAbuser/fireup");
@@ -106,10 +107,10 @@ namespace Nameless
         }
 
         public void Draw(SpriteBatch Spritebatch) {
-            // Arguments are texture, destination, source: heror2 is the on-screen rectangle and
-            // heror the sheet region.
-            Spritebatch.Draw(herO, heror2, heror, Color.Tomato);
-            Spritebatch.Draw(smoke, smoker2, smoker, Color.Gray);
+            // Arguments are texture, destination, source: heror is the on-screen rectangle and
+            // heror2 the sheet region.
+            Spritebatch.Draw(herO, heror, heror2, Color.Tomato);
+            Spritebatch.Draw(smoke, smoker, smoker2, Color.Gray);
         }
 
         public int H_Right() {
