@@ -100,7 +100,9 @@ namespace String
         public void InitializeContent()
         {
             int i = 0;
-            // This fills indexes 0 through 10, eleven entries, so content must hold at least 11.
+            // This fills indexes 0 through 10, eleven entries; a shorter array from LoadContent is
+            // first grown to 11.
+            Array.Resize(ref content, Math.Max(content.Length, 11));
             do
             {
                 content[i] = "";

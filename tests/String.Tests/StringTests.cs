@@ -52,6 +52,11 @@ namespace String.Tests
             fs.LoadContent(file);
 
             Assert.Equal(new[] { "one", "two", "", "", "", "", "", "", "", "", "" }, fs.content);
+
+            File.WriteAllLines(file, new[] { "one", "two" });
+            fs.LoadContent(file);
+            fs.InitializeContent();
+            Assert.Equal(Enumerable.Repeat("", 11), fs.content);
         }
 
         [Fact]
