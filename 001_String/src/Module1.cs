@@ -41,11 +41,17 @@ namespace String
 
         public void SecuredWrite(string location, int Attributes)
         {
+            // Windows refuses to re-create a hidden file, so a file hidden by an earlier call is
+            // shown first.
+            if (File.Exists(location))
+            {
+                File.SetAttributes(location, File.GetAttributes(location) & ~FileAttributes.Hidden);
+            }
             // The stream is disposed at once so WriteAllLines can open the file.
             File.Create(location).Dispose();
             File.WriteAllLines(location, content);
 
-            // SetAttributes replaces every attribute. Values other than 0 or 1 leave the
+            // SetAttributes replaces every attribute. Values other than 0 or 1 leave the other
             // attributes unchanged.
             if (Attributes == 1)
             {
