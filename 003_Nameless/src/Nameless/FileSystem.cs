@@ -21,8 +21,10 @@ namespace Nameless
             // Opening and closing creates the file if absent; WriteAllText then overwrites all of
             // it.
             File.OpenWrite(location).Close();
+            // Windows refuses to overwrite a hidden file, so Hidden is cleared first.
+            File.SetAttributes(location, File.GetAttributes(location) & ~FileAttributes.Hidden);
             File.WriteAllText(location, content);
-            // 1 hides the file, 0 resets it to Normal; any other value leaves attributes
+            // 1 hides the file, 0 resets it to Normal; any other value leaves the other attributes
             // unchanged.
             if (attributes == 1)
             {
