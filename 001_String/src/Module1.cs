@@ -100,6 +100,11 @@ namespace String
 
         public void CreateFile(string filePath)
         {
+            // As in SecuredWrite, a hidden file is shown first so Windows lets it be re-created.
+            if (File.Exists(filePath))
+            {
+                File.SetAttributes(filePath, File.GetAttributes(filePath) & ~FileAttributes.Hidden);
+            }
             File.Create(filePath).Dispose();
         }
 

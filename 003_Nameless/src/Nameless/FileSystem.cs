@@ -39,7 +39,11 @@ namespace Nameless
 
         public void CreateFile(string location)
         {
-
+            // Windows refuses to re-create a hidden file, so Hidden is cleared first.
+            if (File.Exists(location))
+            {
+                File.SetAttributes(location, File.GetAttributes(location) & ~FileAttributes.Hidden);
+            }
             // FileMode.Create truncates an existing file to zero length.
             using (FileStream fs = new FileStream(location, FileMode.Create, FileAccess.ReadWrite))
             {
