@@ -41,14 +41,9 @@ namespace String
 
         public void SecuredWrite(string location, int Attributes)
         {
-            // Windows refuses to re-create a hidden file, so a file hidden by an earlier call is
-            // shown first.
-            if (File.Exists(location))
-            {
-                File.SetAttributes(location, File.GetAttributes(location) & ~FileAttributes.Hidden);
-            }
-            // The stream is disposed at once so WriteAllLines can open the file.
-            File.Create(location).Dispose();
+            // CreateFile shows a file hidden by an earlier call, which Windows refuses to re-create,
+            // and disposes its stream so WriteAllLines can open the file.
+            CreateFile(location);
             File.WriteAllLines(location, content);
 
             // SetAttributes replaces every attribute. Values other than 0 or 1 leave the other
@@ -100,7 +95,7 @@ namespace String
 
         public void CreateFile(string filePath)
         {
-            // As in SecuredWrite, a hidden file is shown first so Windows lets it be re-created.
+            // Windows refuses to re-create a hidden file, so it is shown first.
             if (File.Exists(filePath))
             {
                 File.SetAttributes(filePath, File.GetAttributes(filePath) & ~FileAttributes.Hidden);
